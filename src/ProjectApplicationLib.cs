@@ -46,7 +46,7 @@ namespace torneTec.ProjectApplicationLib {
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    [ComSourceInterfaces("torneTec.ProjectApplicationLib._ProjectApplicationEvents\0dSPACE.ProjectApplicationLib.IDSApplicationManagerEvents\0\0")]
+    [ComSourceInterfaces("torneTec.ProjectApplicationLib._ProjectApplicationEvents\0torneTec.ProjectApplicationLib.IDSApplicationManagerEvents\0\0")]
     [Guid("723E8D43-7FE6-4CB5-A872-A9647E7A3E86")]
     public class ProjectApplicationClass : _ProjectApplication, ProjectApplication, _ProjectApplicationEvents_Event, torneTec.XDeskFrameLib2.IComponentInitialize, torneTec.XDeskFrameLib2.IComponentInitialize2, torneTec.XDeskFrameLib2.IComponentFinalize, IDSApplicationManager, IDSApplicationManagerEvents_Event {
         
@@ -171,6 +171,14 @@ namespace torneTec.ProjectApplicationLib {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void LoadProjectAndApplication([In] [MarshalAs(UnmanagedType.BStr)] string Project, [In] [MarshalAs(UnmanagedType.BStr)] string Application, [In] [MarshalAs(UnmanagedType.BStr)] string Root);
+        
+        public virtual extern event IDSApplicationManagerEvents_ApplicationUpdatingEventHandler ApplicationUpdating;
+        
+        public virtual extern event IDSApplicationManagerEvents_ApplicationUpdatedEventHandler ApplicationUpdated;
+        
+        public virtual extern event IDSApplicationManagerEvents_ProjectUpdatingEventHandler ProjectUpdating;
+        
+        public virtual extern event IDSApplicationManagerEvents_ProjectUpdatedEventHandler ProjectUpdated;
     }
     
     /// <summary>
