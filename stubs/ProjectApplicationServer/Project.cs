@@ -77,7 +77,7 @@ namespace torneTec.ProjectApplicationServer
     {
       Application application = this.Find(ApplicationName);
       if (application == null)
-        throw new COMException("The project " + this.Name + " has no application " + ApplicationName + ".", ProjectApplicationServer.E_INVALIDARG);
+        throw new COMException("The project " + this.Name + " has no application '" + ApplicationName + "'.", ProjectApplicationServer.E_INVALIDARG);
       this.server.Update(application, PAUpdateReason.paurACTIVATE, () => this.active = application);
     }
 

@@ -293,10 +293,10 @@ namespace torneTec.ProjectApplicationServer
     public void LoadProjectAndApplication(string Project, string Application, string Root)
     {
       if (Array.IndexOf(Names(Root), Project) < 0)
-        throw new COMException("There is no project " + Project + " in " + Root + ".", E_INVALIDARG);
+        throw new COMException("There is no project '" + Project + "' in " + Root + ".", E_INVALIDARG);
       Project project = new Project(this, Root, Project);
       if (project.Find(Application) == null)
-        throw new COMException("The project " + Project + " has no application " + Application + ".", E_INVALIDARG);
+        throw new COMException("The project " + Project + " has no application '" + Application + "'.", E_INVALIDARG);
       this.loading = true;
       try
       {
