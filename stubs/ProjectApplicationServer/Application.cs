@@ -3,7 +3,6 @@
 namespace torneTec.ProjectApplicationServer
 {
 
-  using System;
   using System.IO;
   using torneTec.Common.Serialization;
   using torneTec.ProjectApplicationLib;
