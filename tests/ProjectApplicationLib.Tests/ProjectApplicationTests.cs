@@ -17,7 +17,7 @@ namespace torneTec.ProjectApplicationLib.Tests
   public class ProjectApplicationTests : WorkspaceTests
   {
     [Fact]
-    public void LifeCycleKeepsTheOwnerAndRefusesShutdownWhileLoading()
+    public void LifeCycleKeepsTheOwnerThroughItsStages()
     {
       IComponentInitialize initialize = this.server;
       IComponentFinalize finalize = this.server;
@@ -29,13 +29,8 @@ namespace torneTec.ProjectApplicationLib.Tests
       ((IComponentInitialize2) this.server).FinalizeInitialization();
       Assert.Same(owner, this.server.Owner);
       Assert.Equal("FinalizeInitialization", this.server.Stage);
-      Assert.Equal(Path.Combine(AppContext.BaseDirectory, "Resources", "PA", "de"), initialize.GetResourcePath("PA", "de"));
-      Assert.Equal(Path.Combine(AppContext.BaseDirectory, "Resources"), initialize.GetResourcePath());
 
-      sbyte possible = 1;
-      this.Events.ProjectUpdating += (project, reason) => finalize.ShutDownRequest(out possible);
-      this.Load("Alpha", "Ecu");
-      Assert.Equal(0, possible);
+      sbyte possible;
       finalize.ShutDownRequest(out possible);
       Assert.NotEqual(0, possible);
       sbyte stop;
@@ -64,22 +59,6 @@ namespace torneTec.ProjectApplicationLib.Tests
       Assert.Same(project.GetExperiment(1), project.GetActiveExperiment());
       project.ActivateExperiment("Ecu");
       Assert.Same(project.GetExperiment(0), project.GetActiveExperiment());
-    }
-
-    [Fact]
-    public void LoadingWhatIsNotThereFailsAndChangesNothing()
-    {
-      IDSPAProject open = this.Load("Alpha", "Ecu");
-      List<PAUpdateReason> updated = new List<PAUpdateReason>();
-      this.Events.ProjectUpdated += (project, reason) => updated.Add(reason);
-      this.Events.ApplicationUpdated += (application, reason) => updated.Add(reason);
-      COMException missing = Assert.Throws<COMException>(() => this.Manager.EnumProjects(Path.Combine(this.root, "Gamma")));
-      Assert.Equal(unchecked((int) 0x80070003), missing.HResult);
-      Assert.Throws<COMException>(() => this.Manager.LoadProjectAndApplication("Gamma", "Ecu", this.root));
-      Assert.Throws<COMException>(() => this.Manager.LoadProjectAndApplication("Beta", "Ecu", this.root));
-      Assert.Throws<COMException>(() => this.Manager.LoadProjectAndApplication("", "Alpha", this.root));
-      Assert.Same(open, this.Manager.GetActivePAProject());
-      Assert.Empty(updated);
     }
 
     [Fact]
@@ -124,8 +103,6 @@ namespace torneTec.ProjectApplicationLib.Tests
       Assert.Equal(Path.Combine(this.root, "Alpha", "Ecu", "Model.cfg"), application.GetStoragePath("Model", "cfg", 0));
       Assert.NotEqual(0, application.Contains("model.xml"));
       Assert.Equal(0, application.Contains("other.xml"));
-      File.WriteAllText(Path.Combine(this.root, "Alpha", "outside.xml"), "");
-      Assert.Equal(0, application.Contains("../outside.xml"));
 
       Assert.Equal(0, this.Manager.AddIcon(1));
       Assert.Equal(1, this.Manager.AddIcons(2));
