@@ -83,11 +83,12 @@ namespace torneTec.ProjectApplicationLib
               // The loop breaks right after RemoveAt, so it never reads past the shortened list.
               this.m_aEventSinkHelpers.RemoveAt(index);
               this.m_ConnectionPoint.Unadvise(applicationManagerEventsSinkHelper.m_dwCookie);
-              // A count of 1 means the list is now empty. The connection point is released and
-              // both fields are cleared, so the next add runs Init again.
+              // A count of 1 means the list is now empty. The connection point is released when it
+              // is a COM object, and both fields are cleared, so the next add runs Init again.
               if (count <= 1)
               {
-                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                if (Marshal.IsComObject(this.m_ConnectionPoint))
+                  Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 this.m_ConnectionPoint = (IConnectionPoint) null;
                 this.m_aEventSinkHelpers = (ArrayList) null;
                 break;
@@ -151,7 +152,8 @@ namespace torneTec.ProjectApplicationLib
               this.m_ConnectionPoint.Unadvise(applicationManagerEventsSinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                if (Marshal.IsComObject(this.m_ConnectionPoint))
+                  Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 this.m_ConnectionPoint = (IConnectionPoint) null;
                 this.m_aEventSinkHelpers = (ArrayList) null;
                 break;
@@ -214,7 +216,8 @@ namespace torneTec.ProjectApplicationLib
               this.m_ConnectionPoint.Unadvise(applicationManagerEventsSinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                if (Marshal.IsComObject(this.m_ConnectionPoint))
+                  Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 this.m_ConnectionPoint = (IConnectionPoint) null;
                 this.m_aEventSinkHelpers = (ArrayList) null;
                 break;
@@ -277,7 +280,8 @@ namespace torneTec.ProjectApplicationLib
               this.m_ConnectionPoint.Unadvise(applicationManagerEventsSinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                if (Marshal.IsComObject(this.m_ConnectionPoint))
+                  Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 this.m_ConnectionPoint = (IConnectionPoint) null;
                 this.m_aEventSinkHelpers = (ArrayList) null;
                 break;

@@ -6,17 +6,11 @@ namespace torneTec.ProjectApplicationLib.Tests
 
   /// <summary>
   /// The rules of IDSApplicationManagerEvents_EventProvider and its sink helper, through the
-  /// server's event interface. Each test keeps one sink advised, so no remove takes the last one:
-  /// that ends in Marshal.ReleaseComObject, which .NET runs only on Windows.
+  /// server's event interface.
   /// </summary>
   public class EventProviderTests : WorkspaceTests
   {
     private readonly List<string> received = new List<string>();
-
-    public EventProviderTests()
-    {
-      this.Events.ApplicationUpdating += (application, reason) => { };
-    }
 
     private void First(IDSPAProject project, PAUpdateReason reason)
     {
@@ -48,6 +42,12 @@ namespace torneTec.ProjectApplicationLib.Tests
       this.Events.ProjectUpdated -= this.First;
       project.SaveAll();
       Assert.Equal(new[] { "second paurSAVE" }, this.received);
+
+      this.received.Clear();
+      this.Events.ProjectUpdated -= this.Second;
+      this.Events.ProjectUpdated += this.First;
+      project.SaveAll();
+      Assert.Equal(new[] { "first paurSAVE" }, this.received);
     }
 
     [Fact]
