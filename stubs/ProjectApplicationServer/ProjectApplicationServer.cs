@@ -208,13 +208,14 @@ namespace torneTec.ProjectApplicationServer
 
     /// <summary>
     /// Drops the owner and disposes the event provider, which unadvises every sink, as releasing
-    /// the component does.
+    /// the component does. A later subscription gets a new provider.
     /// </summary>
     public void Disconnect()
     {
       this.Owner = null;
       this.Stage = nameof(this.Disconnect);
       (this.eventProvider as IDisposable)?.Dispose();
+      this.eventProvider = null;
     }
 
     public IDSProject GetActiveProject()

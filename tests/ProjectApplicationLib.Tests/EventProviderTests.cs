@@ -60,6 +60,7 @@ namespace torneTec.ProjectApplicationLib.Tests
 
       this.received.Clear();
       ((torneTec.XDeskFrameLib2.IComponentFinalize) this.server).Disconnect();
+      this.Events.ProjectUpdating -= this.First;
       project.SaveAll();
       this.Load("Beta", "Main");
       Assert.Empty(this.received);
