@@ -49,9 +49,12 @@ namespace torneTec.ProjectApplicationServer
       return Index >= 0 && Index < this.items.Count ? this.items[Index] : null;
     }
 
+    /// <summary>
+    /// The trailing dot keeps a dotted component name whole: only that dot is replaced.
+    /// </summary>
     public string GetStoragePath(string ComponentName, string FileExtension, int Flags)
     {
-      return Path.ChangeExtension(Path.Combine(this.Folder, ComponentName), FileExtension);
+      return Path.ChangeExtension(Path.Combine(this.Folder, ComponentName) + ".", FileExtension);
     }
 
     public IDSNavigatorItem GetRootItem(string ComponentName, string FileExtension)

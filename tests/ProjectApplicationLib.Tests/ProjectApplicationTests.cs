@@ -101,6 +101,7 @@ namespace torneTec.ProjectApplicationLib.Tests
 
       Assert.Equal(Path.Combine(this.root, "Alpha", "Model.cfg"), project.GetStoragePath("Model", ".cfg", 0));
       Assert.Equal(Path.Combine(this.root, "Alpha", "Ecu", "Model.cfg"), application.GetStoragePath("Model", "cfg", 0));
+      Assert.Equal(Path.Combine(this.root, "Alpha", "Signal.Editor.cfg"), project.GetStoragePath("Signal.Editor", ".cfg", 0));
       Assert.NotEqual(0, application.Contains("model.xml"));
       Assert.Equal(0, application.Contains("other.xml"));
 
